@@ -1,0 +1,9 @@
+namespace BusinessApplication1.Web
+{
+    public class DataService : IDataService
+    {
+        public void DoWork()
+        {
+        }
+    }
+}
