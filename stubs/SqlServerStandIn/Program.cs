@@ -6,6 +6,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Numerics;
 using System.Text;
+using System.Text.RegularExpressions;
 using Npgsql;
 
 const int PacketSize = 4096;
@@ -187,7 +188,7 @@ async Task<byte[]> Execute(byte[] message)
         tokens.Raw(0x79, BitConverter.GetBytes(0));
         tokens.Done(0xFE, 0x0000, 0xE0, 0);
     }
-    catch (Exception e) when (e is PostgresException or NotSupportedException or InvalidOperationException)
+    catch (Exception e) when (e is NpgsqlException or NotSupportedException or InvalidOperationException)
     {
         tokens = new Tokens();
         var error = new MemoryStream();
@@ -250,7 +251,7 @@ static object? ReadValue(BinaryReader reader)
 // Rewrites only what PostgreSQL can't read: [name], CONVERT(type, x) and DATEPART(part, x).
 static string ToPostgreSql(string sql)
 {
-    sql = System.Text.RegularExpressions.Regex.Replace(sql, @"\[([^\]]*)\]", "\"$1\"");
+    sql = Regex.Replace(sql, @"\[([^\]]*)\]", "\"$1\"");
     sql = RewriteCalls(sql, "CONVERT", (type, value) => $"CAST({value} AS {type})");
     return RewriteCalls(sql, "DATEPART", (part, value) => $"date_part('{part}', {value})");
 }
