@@ -154,14 +154,11 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                decimal? nullable = this._average_bid;
-                decimal? nullable2 = value;
                 // A change is detected when the underlying values differ or when only one side is
-                // null. This keeps null and zero distinct: for old null and new 0, both
-                // GetValueOrDefault calls give 0, but HasValue differs (false vs true), so the
-                // change is still raised and saved. The same test guards every nullable decimal,
-                // byte and int setter below.
-                if (((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue)))
+                // null. This keeps null and zero distinct: for old null and new 0, only one side
+                // has a value, so the change is still raised and saved. The same test guards every
+                // nullable decimal, byte and int setter below.
+                if (this._average_bid != value)
                 {
                     this.SendPropertyChanging();
                     this._average_bid = value;
@@ -179,9 +176,7 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                decimal? nullable = this._average_offer;
-                decimal? nullable2 = value;
-                if (((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue)))
+                if (this._average_offer != value)
                 {
                     this.SendPropertyChanging();
                     this._average_offer = value;
@@ -222,9 +217,7 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                decimal? nullable = this._bid;
-                decimal? nullable2 = value;
-                if (((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue)))
+                if (this._bid != value)
                 {
                     this.SendPropertyChanging();
                     this._bid = value;
@@ -246,9 +239,7 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                decimal? nullable = this._bval_bid_score;
-                decimal? nullable2 = value;
-                if (((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue)))
+                if (this._bval_bid_score != value)
                 {
                     this.SendPropertyChanging();
                     this._bval_bid_score = value;
@@ -266,9 +257,7 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                decimal? nullable = this._bval_mid_score;
-                decimal? nullable2 = value;
-                if (((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue)))
+                if (this._bval_mid_score != value)
                 {
                     this.SendPropertyChanging();
                     this._bval_mid_score = value;
@@ -286,9 +275,7 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                decimal? nullable = this._bval_offer_score;
-                decimal? nullable2 = value;
-                if (((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue)))
+                if (this._bval_offer_score != value)
                 {
                     this.SendPropertyChanging();
                     this._bval_offer_score = value;
@@ -342,9 +329,7 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                decimal? nullable = this._eod_offer_price;
-                decimal? nullable2 = value;
-                if (((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue)))
+                if (this._eod_offer_price != value)
                 {
                     this.SendPropertyChanging();
                     this._eod_offer_price = value;
@@ -367,9 +352,7 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                byte? nullable = this._is_excluded;
-                byte? nullable2 = value;
-                if (((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue)))
+                if (this._is_excluded != value)
                 {
                     this.SendPropertyChanging();
                     this._is_excluded = value;
@@ -387,9 +370,7 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                decimal? nullable = this._hi_bid;
-                decimal? nullable2 = value;
-                if (((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue)))
+                if (this._hi_bid != value)
                 {
                     this.SendPropertyChanging();
                     this._hi_bid = value;
@@ -407,9 +388,7 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                decimal? nullable = this._hi_offer;
-                decimal? nullable2 = value;
-                if (((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue)))
+                if (this._hi_offer != value)
                 {
                     this.SendPropertyChanging();
                     this._hi_offer = value;
@@ -445,9 +424,7 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                byte? nullable = this._is_outlier;
-                byte? nullable2 = value;
-                if (((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue)))
+                if (this._is_outlier != value)
                 {
                     this.SendPropertyChanging();
                     this._is_outlier = value;
@@ -465,13 +442,11 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                DateTime? nullable = this._last_updated;
-                DateTime? nullable2 = value;
-                // Differs in form from the decimal setters but has the same outcome: a change is
-                // raised when exactly one side is null, or when both have values that differ. Two
+                // As in the decimal setters, a change is raised when exactly one side is null, or
+                // when both have values that differ. Two
                 // nulls, or two equal DateTimes, raise nothing. DateTime equality compares ticks
                 // only, so two values that differ only in Kind count as equal.
-                if ((((nullable.HasValue != nullable2.HasValue) || ((nullable.HasValue && nullable2.HasValue) && (nullable.GetValueOrDefault() != nullable2.GetValueOrDefault())))))
+                if (this._last_updated != value)
                 {
                     this.SendPropertyChanging();
                     this._last_updated = value;
@@ -489,9 +464,7 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                decimal? nullable = this._lo_bid;
-                decimal? nullable2 = value;
-                if (((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue)))
+                if (this._lo_bid != value)
                 {
                     this.SendPropertyChanging();
                     this._lo_bid = value;
@@ -509,9 +482,7 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                decimal? nullable = this._lo_offer;
-                decimal? nullable2 = value;
-                if (((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue)))
+                if (this._lo_offer != value)
                 {
                     this.SendPropertyChanging();
                     this._lo_offer = value;
@@ -529,9 +500,7 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                decimal? nullable = this._margin;
-                decimal? nullable2 = value;
-                if (((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue)))
+                if (this._margin != value)
                 {
                     this.SendPropertyChanging();
                     this._margin = value;
@@ -549,9 +518,7 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                decimal? nullable = this._mid;
-                decimal? nullable2 = value;
-                if (((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue)))
+                if (this._mid != value)
                 {
                     this.SendPropertyChanging();
                     this._mid = value;
@@ -573,9 +540,7 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                decimal? nullable = this._number_of_bids;
-                decimal? nullable2 = value;
-                if (((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue)))
+                if (this._number_of_bids != value)
                 {
                     this.SendPropertyChanging();
                     this._number_of_bids = value;
@@ -593,9 +558,7 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                decimal? nullable = this._number_of_contributors;
-                decimal? nullable2 = value;
-                if (((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue)))
+                if (this._number_of_contributors != value)
                 {
                     this.SendPropertyChanging();
                     this._number_of_contributors = value;
@@ -613,9 +576,7 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                decimal? nullable = this._number_of_mids;
-                decimal? nullable2 = value;
-                if (((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue)))
+                if (this._number_of_mids != value)
                 {
                     this.SendPropertyChanging();
                     this._number_of_mids = value;
@@ -633,9 +594,7 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                decimal? nullable = this._number_of_offers;
-                decimal? nullable2 = value;
-                if (((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue)))
+                if (this._number_of_offers != value)
                 {
                     this.SendPropertyChanging();
                     this._number_of_offers = value;
@@ -653,9 +612,7 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                decimal? nullable = this._offer;
-                decimal? nullable2 = value;
-                if (((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue)))
+                if (this._offer != value)
                 {
                     this.SendPropertyChanging();
                     this._offer = value;
@@ -673,9 +630,7 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                byte? nullable = this._is_overridden;
-                byte? nullable2 = value;
-                if (((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue)))
+                if (this._is_overridden != value)
                 {
                     this.SendPropertyChanging();
                     this._is_overridden = value;
@@ -729,9 +684,7 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                decimal? nullable = this._overridden_factor;
-                decimal? nullable2 = value;
-                if (((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue)))
+                if (this._overridden_factor != value)
                 {
                     this.SendPropertyChanging();
                     this._overridden_factor = value;
@@ -785,11 +738,9 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                DateTime? nullable = this._price_date;
-                DateTime? nullable2 = value;
                 // Same null-aware comparison as last_updated. Only a real change in date, time, or
                 // nullness marks the row modified.
-                if ((((nullable.HasValue != nullable2.HasValue) || ((nullable.HasValue && nullable2.HasValue) && (nullable.GetValueOrDefault() != nullable2.GetValueOrDefault())))))
+                if (this._price_date != value)
                 {
                     this.SendPropertyChanging();
                     this._price_date = value;
@@ -829,9 +780,7 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                decimal? nullable = this._price;
-                decimal? nullable2 = value;
-                if (((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue)))
+                if (this._price != value)
                 {
                     this.SendPropertyChanging();
                     this._price = value;
@@ -921,11 +870,9 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                DateTime? nullable = this._timestamp;
-                DateTime? nullable2 = value;
                 // Same null-aware comparison as last_updated. The column is a plain DateTime, not
                 // a row version, so it plays no part in concurrency checks here.
-                if ((((nullable.HasValue != nullable2.HasValue) || ((nullable.HasValue && nullable2.HasValue) && (nullable.GetValueOrDefault() != nullable2.GetValueOrDefault())))))
+                if (this._timestamp != value)
                 {
                     this.SendPropertyChanging();
                     this._timestamp = value;
@@ -943,9 +890,7 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                byte? nullable = this._user_defined;
-                byte? nullable2 = value;
-                if (((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue)))
+                if (this._user_defined != value)
                 {
                     this.SendPropertyChanging();
                     this._user_defined = value;
@@ -963,9 +908,7 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                decimal? nullable = this._highYield;
-                decimal? nullable2 = value;
-                if (((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue)))
+                if (this._highYield != value)
                 {
                     this.SendPropertyChanging();
                     this._highYield = value;
@@ -983,9 +926,7 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                decimal? nullable = this._loYield;
-                decimal? nullable2 = value;
-                if (((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue)))
+                if (this._loYield != value)
                 {
                     this.SendPropertyChanging();
                     this._loYield = value;
@@ -1003,9 +944,7 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                decimal? nullable = this._midYield;
-                decimal? nullable2 = value;
-                if (((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue)))
+                if (this._midYield != value)
                 {
                     this.SendPropertyChanging();
                     this._midYield = value;
@@ -1027,9 +966,7 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                int? nullable = this._currencyCode;
-                int? nullable2 = value;
-                if (((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue)))
+                if (this._currencyCode != value)
                 {
                     this.SendPropertyChanging();
                     this._currencyCode = value;
@@ -1051,9 +988,7 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                decimal? nullable = this._quoted_value_attachment_id;
-                decimal? nullable2 = value;
-                if (((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue)))
+                if (this._quoted_value_attachment_id != value)
                 {
                     this.SendPropertyChanging();
                     this._quoted_value_attachment_id = value;
@@ -1093,9 +1028,7 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                decimal? nullable = this._security_id;
-                decimal? nullable2 = value;
-                if (((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue)))
+                if (this._security_id != value)
                 {
                     this.SendPropertyChanging();
                     this._security_id = value;
@@ -1136,9 +1069,7 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                byte? nullable = this._is_bid_excluded;
-                byte? nullable2 = value;
-                if (((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue)))
+                if (this._is_bid_excluded != value)
                 {
                     this.SendPropertyChanging();
                     this._is_bid_excluded = value;
@@ -1156,9 +1087,7 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                byte? nullable = this._is_mid_excluded;
-                byte? nullable2 = value;
-                if (((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue)))
+                if (this._is_mid_excluded != value)
                 {
                     this.SendPropertyChanging();
                     this._is_mid_excluded = value;
@@ -1176,9 +1105,7 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                byte? nullable = this._is_offer_excluded;
-                byte? nullable2 = value;
-                if (((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue)))
+                if (this._is_offer_excluded != value)
                 {
                     this.SendPropertyChanging();
                     this._is_offer_excluded = value;
@@ -1240,9 +1167,7 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                decimal? nullable = this._derivedBid;
-                decimal? nullable2 = value;
-                if (((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue)))
+                if (this._derivedBid != value)
                 {
                     this.SendPropertyChanging();
                     this._derivedBid = value;
@@ -1260,9 +1185,7 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                decimal? nullable = this._derivedMid;
-                decimal? nullable2 = value;
-                if (((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue)))
+                if (this._derivedMid != value)
                 {
                     this.SendPropertyChanging();
                     this._derivedMid = value;
@@ -1280,9 +1203,7 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                decimal? nullable = this._derivedOffer;
-                decimal? nullable2 = value;
-                if (((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue)))
+                if (this._derivedOffer != value)
                 {
                     this.SendPropertyChanging();
                     this._derivedOffer = value;
@@ -1304,9 +1225,7 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                decimal? nullable = this._boSpread;
-                decimal? nullable2 = value;
-                if (((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue)))
+                if (this._boSpread != value)
                 {
                     this.SendPropertyChanging();
                     this._boSpread = value;
@@ -1328,9 +1247,7 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                byte? nullable = this._is_bid_outlier;
-                byte? nullable2 = value;
-                if (((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue)))
+                if (this._is_bid_outlier != value)
                 {
                     this.SendPropertyChanging();
                     this._is_bid_outlier = value;
@@ -1348,9 +1265,7 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                byte? nullable = this._is_mid_outlier;
-                byte? nullable2 = value;
-                if (((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue)))
+                if (this._is_mid_outlier != value)
                 {
                     this.SendPropertyChanging();
                     this._is_mid_outlier = value;
@@ -1368,9 +1283,7 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                byte? nullable = this._is_offer_outlier;
-                byte? nullable2 = value;
-                if (((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue)))
+                if (this._is_offer_outlier != value)
                 {
                     this.SendPropertyChanging();
                     this._is_offer_outlier = value;
@@ -1388,9 +1301,7 @@ namespace BusinessApplication1.Web
             }
             set
             {
-                byte? nullable = this._is_excluded_by_system;
-                byte? nullable2 = value;
-                if (((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue)))
+                if (this._is_excluded_by_system != value)
                 {
                     this.SendPropertyChanging();
                     this._is_excluded_by_system = value;
